@@ -20,10 +20,12 @@ public class ChangeScene : MonoBehaviour {
 
     public void Morebtn()
     {
+        Application.OpenURL("market://search?q=pub:" + Application.companyName);
 
     }
     public void Ratebtn()
     {
+        Application.OpenURL("market://details?id=" + Application.identifier);
 
     }
     public void Exitbtn()
