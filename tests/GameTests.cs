@@ -187,14 +187,17 @@ public class GameTests
 		Assert.Equal("Quit\nOpenURL market://search?q=pub:Example\nOpenURL market://details?id=com.example.race\n", log.ToString());
 	}
 
-	[Fact]
-	public void LocksHidesUpToAndIncludingTheStoredLock()
+	[Theory]
+	[InlineData(1, true)]
+	[InlineData(3, false)]
+	public void LocksHidesUpToAndIncludingTheStoredLock(int locks, bool lastShown)
 	{
-		PlayerPrefs.SetInt("locks", 1);
+		PlayerPrefs.SetInt("locks", locks);
 		Locks select = Make<Locks>();
 		select.locks = new[] { new GameObject(""), new GameObject(""), new GameObject("") };
 		GameObject.Frame(0.02F);
 		Assert.False(select.locks[1].activeSelf);
-		Assert.True(select.locks[2].activeSelf);
+		Assert.Equal(lastShown, select.locks[2].activeSelf);
+		Assert.Equal("", log.ToString());
 	}
 }
